@@ -82,6 +82,15 @@ public class MainMenu_Script : MonoBehaviour
 			
 		}
 		
+		if(Advertisement.IsReady(zoneId))
+		{
+			Advertisement.Show(zoneId, new ShowOptions { resultCallback = HandleShowResult });
+		}
+		else
+		{
+			gos_VideoNotAvaiable.SetActive(true);
+			this.Invoke ("VideoNotShow", 3f);
+		}
 
 }
 	void VideoNotShow()

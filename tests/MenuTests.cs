@@ -119,4 +119,35 @@ public class MenuTests : SceneTest
 		Assert.Equal("Only_de_city", Scene);
 		Assert.Equal(1, Count("Advertisement: ad shown"));
 	}
+
+	[Fact]
+	public void VideoNotAvailableBeforeAdsAreInitialised()
+	{
+		Advertisement.initialized = false;
+		Open("Menu");
+		Click("WatchVideo 100");
+		Assert.True(Shown("VideoNotAvaiable"));
+		Engine.Run(3f);
+		Assert.False(Shown("VideoNotAvaiable"));
+		Assert.Equal(0, PlayerPrefs.GetInt("TotalCoins"));
+	}
+
+	[Fact]
+	public void WatchedVideoAddsCoinsThatTheHudShows()
+	{
+		Advertisement.initialized = false;
+		PlayerPrefs.SetInt("TotalCoins", 20);
+		Open("Only_de_dust");
+		Click("BtnController Pause");
+		Click("BtnController Menu", 1.1f);
+		Click("WatchVideo");
+		Assert.Contains("FormatException", output.ToString());
+		Assert.False(Shown("Cong") || Shown("VideoNotAvaiable"));
+		Assert.Equal(20, PlayerPrefs.GetInt("TotalCoins"));
+		Click("WatchVideo 100");
+		Assert.Equal(120, PlayerPrefs.GetInt("TotalCoins"));
+		Assert.True(Shown("Cong"));
+		Open("Only_de_dust");
+		Assert.Equal("120$", TextOf("TotalScore").text);
+	}
 }
