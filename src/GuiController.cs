@@ -207,12 +207,17 @@ public class GuiController : MonoBehaviour
 			}
 			else if(btnName == "Menu")
 			{
+				// GameManager holds time at .001 while gameOver is set, so the loading would wait.
+				gameOver = false;
+				Time.timeScale = 1;
 				SliderController.dogSelection=false;
 				PlayerSelection_Script.loadedLevelName="Menu";
 				loadingPanel.SetActive (true);
 			}
 			else if(btnName == "DogSelection")
 			{
+				gameOver = false;
+				Time.timeScale = 1;
 				SliderController.dogSelection=true;
 				PlayerSelection_Script.loadedLevelName="Menu";
 				loadingPanel.SetActive (true);

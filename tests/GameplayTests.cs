@@ -137,4 +137,18 @@ public class GameplayTests : SceneTest
 		Assert.Contains(panel, Engine.objects);
 		Assert.False(Shown("loadingPanel"));
 	}
+
+	[Fact]
+	public void GameOverPanelMenuButtonsReachTheMenu()
+	{
+		foreach(string button in new[] { "Menu", "DogSelection" })
+		{
+			Open("Only_de_aztec");
+			GuiController.gameOver = true;
+			Engine.Run(0.5f);
+			Click("BtnController " + button, 2f);
+			Assert.Equal("Menu", Scene);
+			Assert.Equal(button == "DogSelection", SliderController.dogSelection);
+		}
+	}
 }
