@@ -46,8 +46,7 @@ public static class Program
 	public static void Click(string line)
 	{
 		string[] click = line.Trim().Split(' ', 2);
-		var buttons = Engine.objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components).OfType<Buttons>();
-		foreach(MonoBehaviour script in Engine.Scripts().Concat(buttons.Select(b => b.target)).Distinct().ToList())
+		foreach(MonoBehaviour script in Engine.Active<MonoBehaviour>().Concat(Engine.Active<Buttons>().Select(b => b.target)).Distinct().ToList())
 		{
 			MethodInfo method = script.GetType().GetMethod(click[0], BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly);
 			if(method != null)
@@ -59,7 +58,7 @@ public static class Program
 	{
 		Console.WriteLine("Scene: " + Engine.sceneNames[Application.loadedLevel]);
 		Console.WriteLine("Active: " + string.Join(", ", Engine.objects.Where(o => o.activeInHierarchy).Select(o => o.name)));
-		foreach(Text text in Engine.objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components).OfType<Text>())
+		foreach(Text text in Engine.Active<Text>())
 			Console.WriteLine(text.gameObject.name + ": " + text.text + " " + text.color);
 	}
 

@@ -178,10 +178,10 @@ namespace UnityEngine
 			builders.Add(build);
 		}
 
-		// The scripts of the active objects.
-		public static List<MonoBehaviour> Scripts()
+		// The components of the active objects, such as their scripts.
+		public static List<T> Active<T>()
 		{
-			return objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components).OfType<MonoBehaviour>().ToList();
+			return objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components).OfType<T>().ToList();
 		}
 
 		// Calls a script's method, private too; what it throws is printed and the frame goes on.
@@ -231,10 +231,10 @@ namespace UnityEngine
 		{
 			frame++;
 			time += frameTime * Time.timeScale;
-			foreach(MonoBehaviour script in Scripts())
+			foreach(MonoBehaviour script in Active<MonoBehaviour>())
 				if(started.Add(script) && Call(script, "Start") is IEnumerator routine)
 					script.StartCoroutine(routine);
-			foreach(MonoBehaviour script in Scripts())
+			foreach(MonoBehaviour script in Active<MonoBehaviour>())
 				if(started.Contains(script))
 					Call(script, "Update");
 			foreach(var invoke in invokes.Where(c => c.at <= time).ToList())
