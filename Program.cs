@@ -42,10 +42,12 @@ public static class Program
 	}
 
 	// Calls the method on every active script that has it, and on the script that a shown panel's buttons call,
-	// as a UI button calls its target.
+	// as a UI button calls its target. A click that names a button of the scene, such as a level's, needs it shown.
 	public static void Click(string line)
 	{
 		string[] click = line.Trim().Split(' ', 2);
+		if(click.Length > 1 && Engine.objects.Any(o => o.name == click[1]) && GameObject.Find(click[1]) == null)
+			return;
 		foreach(MonoBehaviour script in Engine.Active<MonoBehaviour>().Concat(Engine.Active<Buttons>().Select(b => b.target)).Distinct().ToList())
 		{
 			MethodInfo method = script.GetType().GetMethod(click[0], BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly);
@@ -87,7 +89,7 @@ public static class Program
 		player.levelObj = level.levelObj;
 	}
 
-	// A map container with 16 unlocked and 16 locked level buttons, the locked ones showing.
+	// A map container with 16 unlocked and 16 locked level buttons, the locked ones showing, named by the click they send.
 	static GameObject Map(GameObject levelObj, string map, out GameObject[] unlocked, out GameObject[] locked)
 	{
 		GameObject container = Hidden("de_" + map, levelObj);
@@ -95,8 +97,8 @@ public static class Program
 		locked = new GameObject[16];
 		for(int i = 0; i < 16; i++)
 		{
-			unlocked[i] = Hidden(map + "_Level" + (i + 1), container);
-			locked[i] = new GameObject(map + "_Level" + (i + 1) + "_Locked", container);
+			unlocked[i] = Hidden("LevelSelection" + (i + 1), container);
+			locked[i] = new GameObject("LevelSelection" + (i + 1) + "_Locked", container);
 		}
 		return container;
 	}

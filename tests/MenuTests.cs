@@ -64,27 +64,33 @@ public class MenuTests : SceneTest
 		Assert.False(Shown("BIKESelection"));
 		Assert.True(Shown("de_dust"));
 		Assert.False(Shown("de_aztec") || Shown("de_city") || Shown("de_nuke"));
-		Assert.True(Shown("dust_Level1") && Shown("dust_Level2") && Shown("dust_Level3_Locked"));
-		Assert.False(Shown("dust_Level1_Locked") || Shown("dust_Level2_Locked") || Shown("dust_Level3"));
+		Assert.True(Shown("LevelSelection1") && Shown("LevelSelection2") && Shown("LevelSelection3_Locked"));
+		Assert.False(Shown("LevelSelection1_Locked") || Shown("LevelSelection2_Locked") || Shown("LevelSelection3"));
 	}
 
 	[Fact]
 	public void UnlockRuleEdges()
 	{
+		ToLevelScreen("Only_de_nuke");
+		Click("BtnController LevelSelection3");
+		Assert.Equal(0, PlayerPrefs.GetInt("SelectLevel"));
+		Assert.False(Shown("Loading"));
+		Assert.True(Shown("LevelSelection"));
 		foreach(int saved in new[] { 1, 2 })
 		{
 			PlayerPrefs.SetInt("nuke_Level1", saved);
 			PlayerPrefs.SetInt("nuke_Level16", saved);
 			ToLevelScreen("Only_de_nuke");
-			Assert.Equal(saved == 1, Shown("nuke_Level1"));
-			Assert.Equal(saved == 1, Shown("nuke_Level16"));
-			Assert.Equal(saved != 1, Shown("nuke_Level16_Locked"));
+			Assert.Equal(saved == 1, Shown("LevelSelection1"));
+			Assert.Equal(saved == 1, Shown("LevelSelection16"));
+			Assert.Equal(saved != 1, Shown("LevelSelection16_Locked"));
 		}
 	}
 
 	[Fact]
 	public void LevelButtonSavesLevelAndShowsLoading()
 	{
+		PlayerPrefs.SetInt("aztec_Level3", 1);
 		ToLevelScreen("Only_de_aztec");
 		Click("BtnController LevelSelection3", 0f);
 		Assert.Equal(2, PlayerPrefs.GetInt("SelectLevel"));

@@ -40,7 +40,7 @@ public abstract class SceneTest : IDisposable
 
 	protected static string Scene { get { return Engine.sceneNames[Application.loadedLevel]; } }
 	protected static GameObject Find(string name) { return Engine.objects.First(o => o.name == name); }
-	protected static bool Shown(string name) { return Find(name).activeInHierarchy; }
+	protected static bool Shown(string name) { return GameObject.Find(name) != null; }
 	protected static Text TextOf(string name) { return Find(name).components.OfType<Text>().Single(); }
 	protected int Count(string printed) { return output.ToString().Split(printed).Length - 1; }
 }
