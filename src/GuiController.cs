@@ -132,11 +132,11 @@ public class GuiController : MonoBehaviour
 			int tempMinutes = (int)GameController.timeCount / 60;
 			if(tempSeconds < 10)
 			{
-				timetext = "0"+ tempMinutes + ":0" + tempSeconds;
+				timetext = tempMinutes.ToString("00") + ":0" + tempSeconds;
 			}
 			else
 			{
-				timetext = "0"+ tempMinutes + ":" + tempSeconds;
+				timetext = tempMinutes.ToString("00") + ":" + tempSeconds;
 			}
 			timeText.text = timetext;                     // SETTING TIMER CHANGES.
 			// Nothing here sets the colour back, so the text stays red for the rest of the scene.

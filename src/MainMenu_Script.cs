@@ -124,7 +124,8 @@ public class MainMenu_Script : MonoBehaviour
 			
 		
 				CloseDialogue();
-				Congratulaion();
+				gos_VideoNotAvaiable.SetActive(true);
+				this.Invoke ("VideoNotShow", 3f);
 
 			
 			break;
