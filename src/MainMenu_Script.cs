@@ -39,8 +39,7 @@ public class MainMenu_Script : MonoBehaviour
 			this.Invoke ("adrequest", 0.5f);
 			break;
 		case "Rate":
-			string ReadURL = "https://play.google.com/store/apps/details?id=com.example.shootergame";
-			Application.OpenURL (ReadURL); 
+			Application.OpenURL ("https://play.google.com/store/apps/details?id=com.example.shootergame"); 
 			break;
 		case "Bot Selection Next":
 			BIKESelection.SetActive (true);
@@ -51,8 +50,7 @@ public class MainMenu_Script : MonoBehaviour
 			this.gameObject.SetActive (true);
 			break;
 		case "More":			
-			string RReadURL = "https://play.google.com/store/apps/dev?id=0000000000000000000";
-			Application.OpenURL (RReadURL);
+			Application.OpenURL ("https://play.google.com/store/apps/dev?id=0000000000000000000");
 			break;
 		case "Attachments":
 			this.Invoke ("ShowAdmob", 0.5f);
